@@ -1,0 +1,7 @@
+/// <summary>
+/// 刀表的一行
+/// </summary>
+public class KnifeOriData {
+    public int ID;
+    public string name;
+}
