@@ -2,6 +2,7 @@
 // the game shows.
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 public static class Program
 {
@@ -13,6 +14,72 @@ public static class Program
         ShowMission("Main", MissionString.MissionMainTitle[11], id => MissionString.GetLittleMissionMainDescribe(11, id));
         ShowMission("Branch", MissionString.MissionBranchTitle[9], id => MissionString.GetLittleMissionBranchDescribe(9, id));
         Console.WriteLine("non-violent mode: " + HarmoniousController.IsHarmonious);
+        PlayMap();
+    }
+
+    static void PlayMap()
+    {
+        EngineHost.Clear();
+        Scenes.Map scene = Scenes.LoadMap();
+        // As a save would: main mission 2 received, on its step 1.
+        GameDataSave.ReceivedCurMissionMain = true;
+        GameDataSave.MissionMainID = 2;
+        GameDataSave.MissionTypeCurrentIndex = 1;
+        EngineHost.Frame();
+
+        Console.WriteLine("== Map: open");
+        scene.mapCtrl.Show();
+        EngineHost.Frame();
+        PrintMap(scene);
+
+        Console.WriteLine("== Map: press and drag");
+        GameObject texture = scene.mapCtrl.mapTexture.gameObject;
+        texture.SendMessage("OnPress", true);
+        texture.SendMessage("OnDrag", new Vector2(40, -25));
+        texture.SendMessage("OnPress", false);
+        EngineHost.Frame();
+        PrintMap(scene);
+
+        Console.WriteLine("== Map: bear skin hint");
+        scene.mapCtrl.ShowAnimalSkinPos(AnimalSkinMapType.BearSkin);
+        EngineHost.Frame();
+        PrintMap(scene);
+
+        Console.WriteLine("== Map: pistol ammo hint");
+        scene.mapCtrl.ShowAnimalSkinPos(AnimalSkinMapType.PistolAmmo);
+        EngineHost.Frame();
+        PrintMap(scene);
+
+        Console.WriteLine("== Map: close");
+        scene.mapCtrl.HideAnimalSkinHints();
+        scene.mapCtrl.Hide();
+        EngineHost.Frame();
+        PrintMap(scene);
+
+        Console.WriteLine("== Map: the bandit moves, open again");
+        scene.bandit.transform.position = new Vector3(-20, 0, 60);
+        scene.mapCtrl.Show();
+        EngineHost.Frame();
+        PrintMap(scene);
+    }
+
+    static void PrintMap(Scenes.Map scene)
+    {
+        UI_Map_MapCtrl map = scene.mapCtrl;
+        UICommon common = scene.uiManage.uiCommon;
+        Console.WriteLine("map shown: {0}; HUD coin/gem {1}, blood {2}, back {3}", map.gameObject.active,
+            common.objectCoinGem.active, common.objectBlood.active, common.objectBack.active);
+        if (!map.gameObject.active)
+            return;
+        Console.WriteLine("texture: the map camera's {0}, uv {1}", map.mapTexture.mainTexture == scene.miniMapCtrl.GetRenderTexture(), map.mapTexture.uvRect);
+        UI_Map_MissionDescribe mission = map.uiMapMissionDescribe;
+        Console.WriteLine(mission.IsShowing() ? "mission: " + mission.lMissionDescribe.text + " / " + mission.lMissionSpecial1.text + " / " + mission.lMissionSpecial2.text : "mission: none");
+        foreach (UI_Map_Icon icon in map.uiIconCtrl.GetComponentsInChildren<UI_Map_Icon>())
+            Console.WriteLine("marker {0} at {1}{2}", icon.hintsType, icon.transform.localPosition,
+                icon.hintsType == MiniMapHintsType.Player ? ", turned " + icon.transform.localEulerAngles.z.ToString("F0") : "");
+        Console.WriteLine(map.AnimalSkinMapObject.active ? "hint: " + map.lAnimalWords.text + (map.CircleObject.active ? ", circle at " + map.CircleObject.transform.localPosition : ", no circle") : "hint: closed");
+        Camera camera = scene.miniMapCtrl.mapCamera;
+        Console.WriteLine("camera at {0}, field of view {1}", camera.transform.localPosition, camera.fieldOfView);
     }
 
     static void ShowVip(int gem, int gold)

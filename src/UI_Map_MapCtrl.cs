@@ -47,6 +47,7 @@ public class UI_Map_MapCtrl : MonoBehaviour {
 	}
 	
 	public void Show(){
+		base.gameObject.SetActiveRecursively(true);
 		//暂停小地图中角色的移动（位置固定）
 		MiniMapCtrl.Instance.Show(MiniMapState.FullScreenMap);
 		//跟随小地图相机的变化

@@ -1,0 +1,12 @@
+/// <summary>
+/// 任务控制
+/// </summary>
+public class MissionCtrl {
+
+    /// <summary>
+    /// A main or a branch mission is received.
+    /// </summary>
+    public static bool IsInMission() {
+        return GameDataSave.ReceivedCurMissionMain || GameDataSave.ReceivedCurMissionBranch;
+    }
+}
