@@ -15,6 +15,95 @@ public static class Program
         ShowMission("Branch", MissionString.MissionBranchTitle[9], id => MissionString.GetLittleMissionBranchDescribe(9, id));
         Console.WriteLine("non-violent mode: " + HarmoniousController.IsHarmonious);
         PlayMap();
+        PlayShop();
+    }
+
+    static void PlayShop()
+    {
+        EngineHost.Clear();
+        Scenes.Shop scene = Scenes.LoadShop();
+        // As a save would: the outfit worn and owned, a gun owned, every goods but blood vials
+        // carried to the full, and the spending record.
+        foreach (int id in new[] { 0, 1, 2 })
+            ClothesLoader.GetClothesRealtimeData(id).own = true;
+        GunLoader.GetGunRealtimeData(11).own = true;
+        for (int id = 0; id < 15; id++)
+            if (id != 5)
+                GoodsLoader.GetGoodsRealtimeData(GoodsLoader.GetGoodsOriData(id).dropGoodsType).num = GoodsLoader.GetGoodsOriData(id).maxNum;
+        AchievementRealtimeData spending = AchievementLoader.GetAchievementRealtimeData();
+        spending.spend_gem = 2500;
+        spending.spend_gold = 0;
+        UnityEngine.Random.seed = 7;
+        // The game is paused while the shop is open; the shop runs on real time.
+        Time.timeScale = 0f;
+
+        Console.WriteLine("== Shop: open");
+        scene.creator.Show(null);
+        EngineHost.Run(0.5f);
+        UI_Shop shop = MonoInstance<UI_Shop>.instance;
+        UI_Shop_ClothesInfo clothes = shop.uiClothesInfo;
+        Console.WriteLine("clothes: defence {0}, bonus {1}, VIP defence {2}", clothes.lDefence.text,
+            clothes.objectProperty.active ? clothes.lPropertyDescribe.text + " " + clothes.lProperty.text + " (" + clothes.sProperty.spriteName + ")" : "none",
+            clothes.lVipDefence.text);
+        PrintShop(shop);
+
+        string[] buttons = { "Later", "Drop", "Later", "Drop" };
+        for (int i = 0; i < 4; i++)
+        {
+            Console.WriteLine("== Shop: choose box {0}", i);
+            shop.uiEquipmentList.itemButtons[i].gameObject.SendMessage("OnClick");
+            EngineHost.Frame();
+            UI_Shop_BoxInfo boxInfo = shop.uiBoxInfo;
+            Console.WriteLine("box panel: {0}; very rare: {1}; rare: {2}", boxInfo.lName.text, boxInfo.lVeryRare.text.Replace("\n", ", "), boxInfo.lRare.text.Replace("\n", ", "));
+
+            Console.WriteLine("== Shop: open box {0}", i);
+            boxInfo.buttonOpen.gameObject.SendMessage("OnClick");
+            UI_Shop_BoxOpen open = shop.uiBoxOpen;
+            Console.WriteLine("stage: material {0}, box animation {1}, light {2}", open.BoxRender1.sharedMaterial.name,
+                open.BoxAnimation.GetComponent<Animation>().IsPlaying("BoxAnimation"), open.effectAnimation.GetComponent<Animation>().IsPlaying("FX_LightTurning"));
+            float start = Time.realtimeSinceStartup;
+            bool effect = false;
+            while (!shop.uiBoxGet.gameObject.active)
+            {
+                EngineHost.Frame();
+                if (!effect && open.boxEffect.active)
+                {
+                    effect = true;
+                    Console.WriteLine("effect after {0:F2} s, particles {1}", Time.realtimeSinceStartup - start, open.particle1.GetComponent<ParticleSystem>().isPlaying);
+                }
+            }
+            Console.WriteLine("result after {0:F2} s, stage shown {1}", Time.realtimeSinceStartup - start, open.gameObject.active);
+            EngineHost.Run(0.5f);
+            UI_Shop_BoxInfo_Get get = shop.uiBoxGet;
+            bool now = get.objectRewardNow.active;
+            Console.WriteLine("result: {0} / {1} {2} {3} ({4}), {5}", get.lTitle.text, get.lDescribe.text, get.lItemName.text, get.lItem1.text,
+                get.sItem1.spriteName, now ? "now" : "later");
+
+            string press = now ? "OK" : buttons[i];
+            Console.WriteLine("== Shop: press " + press);
+            UIButton button = now ? get.buttonOk : press == "Drop" ? get.buttonDrop : get.buttonLater;
+            button.gameObject.SendMessage("OnClick");
+            EngineHost.Run(0.5f);
+            AudioSource audio = scene.audio.audioSource;
+            Console.WriteLine("sound: {0} at {1}; result shown {2}", audio.played[audio.played.Count - 1].Key.name, audio.played[audio.played.Count - 1].Value, get.gameObject.active);
+            PrintShop(shop);
+        }
+
+        Console.WriteLine("== Shop: close");
+        scene.creator.Hide(null);
+        EngineHost.Run(0.5f);
+        Console.WriteLine("shop shown: " + shop.gameObject.active);
+        Time.timeScale = 1f;
+    }
+
+    static void PrintShop(UI_Shop shop)
+    {
+        UI_Shop_EquipmentList list = shop.uiEquipmentList;
+        var items = new List<string>();
+        for (int i = 0; i < list.itemButtons.Length; i++)
+            items.Add(list.itemNames[i].text + (list.itemLaterMarks[i].active ? " (later reward)" : ""));
+        Console.WriteLine("shop shown: {0}; boxes: {1}; box open {2}, result {3}", shop.gameObject.active, string.Join(", ", items),
+            shop.uiBoxOpen.gameObject.active, shop.uiBoxGet.gameObject.active);
     }
 
     static void PlayMap()

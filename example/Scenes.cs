@@ -125,4 +125,108 @@ public static class Scenes
         icon.hintsType = type;
         return icon;
     }
+
+    /// <summary>The objects of the shop's scene that the player and the printout use.</summary>
+    public class Shop
+    {
+        public UI_Manage uiManage;
+        public UI_Shop_Creator creator;
+        public AudioController audio;
+    }
+
+    /// <summary>The menu as the engine loads it: the UI root, the shop's creator and the audio
+    /// controller, with the shop prefab registered under UIPrefab/UI_Shop.</summary>
+    public static Shop LoadShop()
+    {
+        var s = new Shop();
+        Application.LoadLevel("Town");
+        EngineHost.Load(() =>
+        {
+            new GameObject("GameLoader").AddComponent<GameLoader>();
+            var root = new GameObject("UI_Manage");
+            s.uiManage = root.AddComponent<UI_Manage>();
+            s.creator = Child<UI_Shop_Creator>(root, "UI_Shop_Creator");
+            s.audio = new GameObject("AudioController").AddComponent<AudioController>();
+            s.audio.audioSource = s.audio.gameObject.AddComponent<AudioSource>();
+            s.audio.clips = new[] { new AudioClip("ui_button_close") };
+            EngineHost.RegisterPrefab("UIPrefab/UI_Shop", ShopPrefab());
+        });
+        return s;
+    }
+
+    static readonly Material[] boxMaterials = { new Material("Wooden"), new Material("Bronze"), new Material("Silver"), new Material("Golden") };
+
+    static GameObject ShopPrefab()
+    {
+        var shopObject = new GameObject("UI_Shop");
+        UI_Shop shop = shopObject.AddComponent<UI_Shop>();
+        shop.uiAnimationCtrl = shopObject.AddComponent<UI_AnimationCtrl>();
+        shop.objectTutorialChooseBox = Child(shopObject, "TutorialChooseBox");
+        shop.objectTutorialOpenBox = Child(shopObject, "TutorialOpenBox");
+
+        UI_Shop_ClothesInfo clothes = shop.uiClothesInfo = Child<UI_Shop_ClothesInfo>(shopObject, "ClothesInfo");
+        clothes.sDefence = Child<UISprite>(clothes.gameObject, "DefenceIcon");
+        clothes.lDefence = Child<UILabel>(clothes.gameObject, "Defence");
+        clothes.objectProperty = Child(clothes.gameObject, "Property");
+        clothes.sProperty = Child<UISprite>(clothes.objectProperty, "PropertyIcon");
+        clothes.lProperty = Child<UILabel>(clothes.objectProperty, "PropertyNum");
+        clothes.lPropertyDescribe = Child<UILabel>(clothes.gameObject, "PropertyDescribe");
+        clothes.lPropertyNoSpeical = Child<UILabel>(clothes.gameObject, "PropertyNoSpecial");
+        clothes.lVipDefence = Child<UILabel>(clothes.gameObject, "VipDefence");
+
+        UI_Shop_BoxInfo boxInfo = shop.uiBoxInfo = Child<UI_Shop_BoxInfo>(shopObject, "BoxInfo");
+        boxInfo.lName = Child<UILabel>(boxInfo.gameObject, "Name");
+        boxInfo.lVeryRare = Child<UILabel>(boxInfo.gameObject, "VeryRare");
+        boxInfo.lRare = Child<UILabel>(boxInfo.gameObject, "Rare");
+        boxInfo.buttonOpen = Child<UIButton>(boxInfo.gameObject, "ButtonOpen");
+
+        UI_Shop_EquipmentList list = shop.uiEquipmentList = Child<UI_Shop_EquipmentList>(shopObject, "EquipmentList");
+        list.uiBoxInfo = boxInfo;
+        list.itemButtons = new UIButton[4];
+        list.itemNames = new UILabel[4];
+        list.itemLaterMarks = new GameObject[4];
+        for (int i = 0; i < 4; i++)
+        {
+            list.itemButtons[i] = Child<UIButton>(list.gameObject, "Item" + i);
+            list.itemNames[i] = list.itemButtons[i].gameObject.AddComponent<UILabel>();
+            list.itemLaterMarks[i] = Child(list.itemButtons[i].gameObject, "LaterMark");
+        }
+
+        UI_Shop_BoxOpen open = shop.uiBoxOpen = boxInfo.uiBoxOpen = Child<UI_Shop_BoxOpen>(shopObject, "BoxOpen");
+        open.WoodenMat = boxMaterials[0];
+        open.BrozenMat = boxMaterials[1];
+        open.SivlerMat = boxMaterials[2];
+        open.GoldenMat = boxMaterials[3];
+        GameObject box = Child(open.gameObject, "Box");
+        open.BoxAnimation = box.AddComponent<AnimationIgnoreTimescale>();
+        box.AddComponent<Animation>().AddClip("BoxAnimation", 1.3f);
+        open.BoxRender1 = Child<MeshRenderer>(box, "Bottom");
+        open.BoxRender2 = Child<MeshRenderer>(box, "Lid");
+        GameObject light = Child(open.gameObject, "Light");
+        open.effectAnimation = light.AddComponent<AnimationIgnoreTimescale>();
+        light.AddComponent<Animation>().AddClip("FX_LightTurning", 2f);
+        open.boxEffect = Child(open.gameObject, "BoxEffect");
+        open.particle1 = Child<ParticleIgnoreTimeScale>(open.gameObject, "Particle1");
+        open.particle1.gameObject.AddComponent<ParticleSystem>();
+        open.particle2 = Child<ParticleIgnoreTimeScale>(open.gameObject, "Particle2");
+        open.particle2.gameObject.AddComponent<ParticleSystem>();
+
+        UI_Shop_BoxInfo_Get get = shop.uiBoxGet = open.uiBoxGet = Child<UI_Shop_BoxInfo_Get>(shopObject, "BoxGet");
+        get.uiShop = shop;
+        get.uiBoxInfo = boxInfo;
+        get.uiAnimationCtrl = get.gameObject.AddComponent<UI_AnimationCtrl>();
+        get.AtlasRgba1 = Child<UIAtlas>(get.gameObject, "AtlasRgba1");
+        get.AtlasRgba2 = Child<UIAtlas>(get.gameObject, "AtlasRgba2");
+        get.lTitle = Child<UILabel>(get.gameObject, "Title");
+        get.lDescribe = Child<UILabel>(get.gameObject, "Describe");
+        get.lItemName = Child<UILabel>(get.gameObject, "ItemName");
+        get.sItem1 = Child<UISprite>(get.gameObject, "Item1");
+        get.lItem1 = Child<UILabel>(get.gameObject, "Item1Num");
+        get.objectRewardNow = Child(get.gameObject, "RewardNow");
+        get.buttonOk = Child<UIButton>(get.objectRewardNow, "ButtonOk");
+        get.objectRewardLater = Child(get.gameObject, "RewardLater");
+        get.buttonDrop = Child<UIButton>(get.objectRewardLater, "ButtonDrop");
+        get.buttonLater = Child<UIButton>(get.objectRewardLater, "ButtonLater");
+        return shopObject;
+    }
 }

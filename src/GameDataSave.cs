@@ -7,4 +7,8 @@ public class GameDataSave {
     public static int MissionMainID = 0;
     public static int MissionBranchID = 0;
     public static int MissionTypeCurrentIndex = 0;         //当前任务的步骤
+    // The outfit worn: clothes IDs of the head, body and pants.
+    public static int ClothesHeadID = 0;
+    public static int ClothesBodyID = 1;
+    public static int ClothesPantID = 2;
 }

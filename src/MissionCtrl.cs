@@ -9,4 +9,11 @@ public class MissionCtrl {
     public static bool IsInMission() {
         return GameDataSave.ReceivedCurMissionMain || GameDataSave.ReceivedCurMissionBranch;
     }
+
+    /// <summary>
+    /// Adds to the player's count of that goods.
+    /// </summary>
+    public static void AddPlayerGoods(DropGoodsType goodsType, int num) {
+        GoodsLoader.GetGoodsRealtimeData(goodsType).num += num;
+    }
 }

@@ -100,19 +100,26 @@ namespace UnityEngine
     /// <summary>Clips are known by name and length; Sample would pose the model, which is not drawn here.</summary>
     public class Animation : Behaviour
     {
+        // The clips' lengths, which a clone shares; each Animation has its own states.
+        public Dictionary<string, float> clips = new Dictionary<string, float>();
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
-        public void AddClip(string clipName, float length)
-        {
-            states[clipName] = new AnimationState { name = clipName, length = length };
-        }
+        public void AddClip(string clipName, float length) { clips[clipName] = length; }
 
-        public AnimationState this[string clipName] { get { return states[clipName]; } }
+        public AnimationState this[string clipName]
+        {
+            get
+            {
+                if (!states.ContainsKey(clipName))
+                    states[clipName] = new AnimationState { name = clipName, length = clips[clipName] };
+                return states[clipName];
+            }
+        }
 
         public void Play(string clipName)
         {
             Stop();
-            states[clipName].playing = true;
+            this[clipName].playing = true;
         }
 
         public void Stop()

@@ -1,0 +1,6 @@
+/// <summary>
+/// 商店窗口
+/// </summary>
+public enum ShopWindow {
+    Box
+}
