@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -64,7 +66,7 @@ public class MapTests
     [Fact]
     public void WithNoPlayerThereIsNoPlayerMarker()
     {
-        Object.Destroy(scene.player);
+        UnityEngine.Object.Destroy(scene.player);
         map.Show();
         Assert.Equal(3, Markers().Length);
         Assert.DoesNotContain(Markers(), m => m.hintsType == MiniMapHintsType.Player);
@@ -168,10 +170,28 @@ public class MapTests
     public void ADestroyedMarkerIsSkipped()
     {
         map.Show();
-        Object.Destroy(Marker(MiniMapHintsType.EnemyPos).gameObject);
+        UnityEngine.Object.Destroy(Marker(MiniMapHintsType.EnemyPos).gameObject);
         map.mapTexture.gameObject.SendMessage("OnPress", true);
         map.mapTexture.gameObject.SendMessage("OnDrag", new Vector2(45, 0));
         EngineHost.Frame();
         Assert.Equal(MapPoint(145, 50), Marker(MiniMapHintsType.MissionMainPos).transform.localPosition);
+    }
+
+    [Fact]
+    public void EscapeCallsTheTopListenerForOneFrame()
+    {
+        var called = new List<string>();
+        Action first = () => called.Add("first");
+        Action second = () => called.Add("second");
+        UI_Manage ui = UI_Manage.GetInstance();
+        ui.PushInputEscapeLisener(first);
+        ui.PushInputEscapeLisener(second);
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Frame();
+        EngineHost.Frame();
+        ui.PopInputEscapeLisener(second);
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Frame();
+        Assert.Equal(new[] { "second", "first" }, called);
     }
 }
