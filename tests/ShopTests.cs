@@ -216,6 +216,8 @@ public class ShopTests : IDisposable
         UI_Shop_BoxInfo_Get get = shop.uiBoxGet;
         for (int i = 0; i < 100; i++)
         {
+            // Room for every drop, so each opening rolls anew.
+            Goods(full: false);
             get.lItemName.text = string.Empty;
             get.Show(3);
             Assert.Same(get.AtlasRgba1, get.sItem1.atlas);
