@@ -433,13 +433,13 @@ public class MissionString
                 if (index == 4)
                     return "把[36D80F]失踪的牛仔[-]带回来";
                 if (index == 5)
-                    return "Check the [17B5FF]Jail[-] to find another [36D80F]Lost Cowboy[-]";
+                    return "检查[17B5FF]监狱[-]找到另一个[36D80F]失踪的牛仔[-]";
                 if (index == 6)
                     return "清楚掉[E71E1D]敌人[-]并且和[36D80F]失踪的牛仔[-]交谈";
                 if (index == 7)
                     return "把[36D80F]失踪的牛仔[-]带回来";
                 if (index == 8)
-                    return "检查[17B5FF]森林[-]找打最后的[36D80F]失落的牛仔[-][-]";
+                    return "检查[17B5FF]森林[-]找打最后的[36D80F]失落的牛仔[-]";
                 if (index == 9)
                     return "清楚掉[E71E1D]敌人[-]并且和[36D80F]失踪的牛仔[-]交谈";
                 if (index == 10)
@@ -509,9 +509,8 @@ public class MissionString
 
                 break;
             case 1:
-                // This opening tag has no [-] closer, so the colour runs to the end of the label.
                 if (index == 0)
-                    return "得到[36D80F]飞镖模式";
+                    return "得到[36D80F]飞镖[-]模式";
 
                 if (index == 1)
                     return "在[E71E1D]4回合内[-]结束飞镖模式";
@@ -527,7 +526,7 @@ public class MissionString
                 break;
             case 3:
                 if (index == 0)
-                    return "得到[36D80F]快速射击游戏";
+                    return "得到[36D80F]快速射击[-]游戏";
 
                 if (index == 1)
                     return "通过[E71E1D]5回合[-]的快速射击";
@@ -585,9 +584,8 @@ public class MissionString
             case 9:
                 if (index == 0)
                     return "走向[17B5FF]墓地[-]";
-                // This tag also lacks its [-] closer.
                 if (index == 1)
-                    return "消灭所有[E71E1D]僵尸";
+                    return "消灭所有[E71E1D]僵尸[-]";
                 if (index == 2)
                     return "找到[36D80F]卡盘[-]";
                 if (index == 3)

@@ -94,6 +94,13 @@ public class DataTests
     }
 
     [Fact]
+    public void MissionThirteenStepFiveIsInChineseLikeTheOtherSteps()
+    {
+        string text = System.Text.RegularExpressions.Regex.Replace(MissionString.GetLittleMissionMainDescribe(13, 5), @"\[[0-9A-F]{6}\]|\[-\]", string.Empty);
+        Assert.DoesNotMatch("[A-Za-z]", text);
+    }
+
+    [Fact]
     public void MissionElevenStepOneTurnsTheNonViolentModeOff()
     {
         HarmoniousController.IsHarmonious = true;

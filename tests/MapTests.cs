@@ -110,7 +110,7 @@ public class MapTests
         GameDataSave.ReceivedCurMissionBranch = true;
         GameDataSave.MissionBranchID = 9;
         map.Show();
-        Assert.Equal("消灭所有[E71E1D]僵尸", panel.lMissionDescribe.text);
+        Assert.Equal("消灭所有[E71E1D]僵尸[-]", panel.lMissionDescribe.text);
         Assert.Equal((MissionString.SpecialMissionBranchDescibe1[9], MissionString.SpecialMissionBranchDescibe2[9]), (panel.lMissionSpecial1.text, panel.lMissionSpecial2.text));
 
         GameDataSave.ReceivedCurMissionBranch = false;
