@@ -95,8 +95,7 @@ public class UI_Map_IconCtrl : MonoBehaviour {
 		
 		//--当前场景中的位置提示
 		
-		GameScenes currentScene0 = GameSceneCtrl.GetCurrentScene();
-		if (currentScene0 != GameScenes.Mine) {	//当前场景ID
+		if (GameSceneCtrl.GetCurrentScene() != GameScenes.Mine) {	//当前场景ID
 			List<UI_MiniMap_Icon> hints = UI_Manage.GetInstance().uiCommon.uiMiniMapCtrl.uiIconCtrl.GetIconList();
 			for (int i = 0; i < hints.Count; i++) {
 				// Reuses a pooled marker of the same type when one exists and only instantiates a

@@ -43,12 +43,12 @@ public class UI_Map_MissionDescribe : MonoBehaviour {
 			// The mission ID indexes the string arrays directly, so it must be inside each array's
 			// range.
 			lMissionSpecial1.text = MissionString.SpecialMissionMainDescibe1[missionID];
-			lMissionSpecial2.text = MissionString.SpecialMissionMainDescibe2[missionID];;
+			lMissionSpecial2.text = MissionString.SpecialMissionMainDescibe2[missionID];
 			break;
 		case MissionUnlockType.Branch:
 			lMissionDescribe.text = MissionString.GetLittleMissionBranchDescribe(missionID,GameDataSave.MissionTypeCurrentIndex);
 			lMissionSpecial1.text = MissionString.SpecialMissionBranchDescibe1[missionID];
-			lMissionSpecial2.text = MissionString.SpecialMissionBranchDescibe2[missionID];;
+			lMissionSpecial2.text = MissionString.SpecialMissionBranchDescibe2[missionID];
 			break;
 		}
 	}

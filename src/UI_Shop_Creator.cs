@@ -37,7 +37,7 @@ public class UI_Shop_Creator : MonoBehaviour, UIBase
 				{
 					// The singleton instance is expected to be registered by the created UI_Shop
 					// itself, since Show dereferences it right after Init.
-					GameObject ui = creator.createUI(transform, "UIPrefab/" + prefabName);
+					creator.createUI(transform, "UIPrefab/" + prefabName);
 				}
 			}
 		}
