@@ -26,13 +26,13 @@ public class UI_Shop_BoxOpen : MonoBehaviour
 	public ParticleIgnoreTimeScale particle2;
 
 	Vector3 BoxRender1InitPos = Vector3.zero;
-	Vector3 BoxRender1InitEaglur = Vector3.zero;
+	Vector3 BoxRender1InitEuler = Vector3.zero;
 	/// <summary>
 	/// The lid starts offset from the base, so resetting the transforms before each opening undoes
 	/// the previous lid animation.
 	/// </summary>
 	Vector3 BoxRender2InitPos = new Vector3(0.0f, 0.618f, -0.476f);
-	Vector3 BoxRender2InitEaglur = Vector3.zero;
+	Vector3 BoxRender2InitEuler = Vector3.zero;
 	FlexibleRealTimeRegulator m_tTimeRegulator = new FlexibleRealTimeRegulator();
 
 	// Local loading state.
@@ -118,9 +118,9 @@ public class UI_Shop_BoxOpen : MonoBehaviour
 
 		// Reset transform.
 		BoxRender1.transform.localPosition = BoxRender1InitPos;
-		BoxRender1.transform.localEulerAngles = BoxRender1InitEaglur;
+		BoxRender1.transform.localEulerAngles = BoxRender1InitEuler;
 		BoxRender2.transform.localPosition = BoxRender2InitPos;
-		BoxRender2.transform.localEulerAngles = BoxRender2InitEaglur;
+		BoxRender2.transform.localEulerAngles = BoxRender2InitEuler;
 
 		// Load texture.
 		switch (_BoxID)
