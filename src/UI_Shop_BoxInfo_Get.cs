@@ -69,7 +69,7 @@ public class UI_Shop_BoxInfo_Get : MonoBehaviour
 		}
 		else
 		{
-			// Show animation
+			// Hide animation
 			uiAnimationCtrl.Hide(false);
 		}
 
@@ -149,9 +149,9 @@ public class UI_Shop_BoxInfo_Get : MonoBehaviour
 			bool bOwnedVeryRare = BoxLoader.IsBoxDropOwend(boxOri.boxType, BoxDropLevel.VeryRare);
 			bool bOwnedRare = BoxLoader.IsBoxDropOwend(boxOri.boxType, BoxDropLevel.Rare);
 
-			// The sums are not always 1.0. Both owned gives 0+0+0.35+0.65 = 1.0, but very rare
-			// unowned with rare unowned gives 0.04+0.15+0.25+0.56 = 1.0, and very rare owned with
-			// rare unowned gives 0+0.15+0.30+0.55 = 1.0. Each remainder falls through to Common.
+			// Every branch sums to 1.0. Both owned gives 0+0+0.35+0.65, very rare unowned with
+			// rare unowned gives 0.04+0.15+0.25+0.56, and very rare owned with rare unowned gives
+			// 0+0.15+0.30+0.55. A roll past the first three chances falls through to Common.
 			if (bOwnedVeryRare)
 			{
 				ChanceVeryRare = 0.0f;
